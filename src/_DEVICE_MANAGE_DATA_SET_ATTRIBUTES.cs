@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass, UnsafeValueType]
+internal struct _DEVICE_MANAGE_DATA_SET_ATTRIBUTES { }

@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass, UnsafeValueType]
+internal struct _lldiv_t { }

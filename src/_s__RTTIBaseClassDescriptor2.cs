@@ -1,0 +1,5 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+[StructLayout(LayoutKind.Sequential, Size = 36), NativeCppClass, UnsafeValueType]
+internal struct _s__RTTIBaseClassDescriptor2 { }
