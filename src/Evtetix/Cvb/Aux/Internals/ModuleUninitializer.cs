@@ -5,7 +5,7 @@ using System.Threading;
 using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 
-namespace b
+namespace Evtetix.Cvb.Aux.Internals
 {
     /// <summary>
     /// This keeps a stack of cleanup handlers, which run in reverse order of registration when the
