@@ -23,9 +23,8 @@ namespace Evtetix.Cvb.Aux.Drawing
             // This builds a GDI COLORREF laid out as 0x00BBGGRR. Blue goes to bits 16 to 23 and
             // green to bits 8 to 15, and alpha is dropped. For example, R=255, G=128, B=0 gives
             // 0x8000 + 0xFF = 0x0080FF.
-            uint unmanagedBR = (uint)((uint)color.B << 16 | (uint)color.G << 8);
             // The brush lives until Dispose, which deletes it with DeleteObject.
-            handle_ = Module1.CreateSolidBrush(color.R + unmanagedBR); // Windows Gdi function
+            handle_ = Module1.CreateSolidBrush(color.R + ((uint)color.B << 16 | (uint)color.G << 8)); // Windows Gdi function
         }
 
         unsafe private void TearDown()

@@ -32,10 +32,9 @@ namespace Evtetix.Cvb.Aux.Drawing
                 throw (new global::System.ArgumentOutOfRangeException("width", "must be > 0"));
             // This builds a COLORREF (0x00BBGGRR) with alpha dropped. For example, R=0, G=0, B=255
             // gives 0xFF0000.
-            uint unmanagedBR = (uint)((uint)color.B << 16 | (uint)color.G << 8);
             // The DashStyle value is cast straight to the GDI pen style, so only styles whose
             // numbers match in both systems draw as intended.
-            handle_ = Module1.CreatePen((int)style, width, color.R + unmanagedBR); // Windows GDI function
+            handle_ = Module1.CreatePen((int)style, width, color.R + ((uint)color.B << 16 | (uint)color.G << 8)); // Windows GDI function
         }
 
         unsafe private void TearDown()
