@@ -55,8 +55,7 @@ namespace Evtetix.Cvb.Aux.Overlays
         {
             // A new args object is built for each paint, so handlers must not keep the graphics
             // object after returning.
-            PaintEventArgs paintArgs = new PaintEventArgs(displayHandle, vertices, dc, dragging);
-            OnPaint(paintArgs);
+            OnPaint(new PaintEventArgs(displayHandle, vertices, dc, dragging));
         }
 
         unsafe internal void* NativeDisplayHandle
