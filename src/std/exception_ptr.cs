@@ -7,9 +7,9 @@ namespace std
     internal struct exception_ptr
     {
         [SpecialName]
-        unsafe public static void op_InitAssign(exception_ptr* A_0, exception_ptr* A_1) { Module1.__ExceptionPtrCopy(A_0, A_1); }
+        unsafe public static void op_InitAssign(exception_ptr* destination, exception_ptr* source) { Module1.__ExceptionPtrCopy(destination, source); }
 
         [SpecialName]
-        unsafe public static void op_Finalize(exception_ptr* A_0) { Module1.__ExceptionPtrDestroy(A_0); }
+        unsafe public static void op_Finalize(exception_ptr* exceptionPtr) { Module1.__ExceptionPtrDestroy(exceptionPtr); }
     }
 }
